@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class move : MonoBehaviour {
+	public float speed = 5f;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		transform.Translate (0,0,speed * Time.deltaTime);
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class repeatEnv : MonoBehaviour {
+	public GameObject ground;
+	Vector3 vec;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	void OnTriggerEnter(Collider col){
+		if(col.gameObject.tag=="Player"){
+			Instantiate(ground,vec=new Vector3(ground.transform.position.x,ground.transform.position.y,ground.transform.position.z-1400),ground.transform.rotation);
+		}
+	}
+}
