@@ -13,7 +13,7 @@ public class swipeCode : MonoBehaviour {
 
 	public void jump()
 	{
-	
+		anim2.SetTrigger("Jump");
 
 	}
 	void Update () 
