@@ -15,7 +15,6 @@ public static class Host
 	{
 		bool quit = false;
 		Application.quitting += () => quit = true;
-		Engine.NewScene();
 		string line;
 		while (!quit && (line = Console.ReadLine()) != null)
 		{
