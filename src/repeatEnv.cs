@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class repeatEnv : MonoBehaviour {
 	public GameObject ground;
-	Vector3 vec;
 	// Use this for initialization
 	void Start () {
 	
@@ -14,7 +13,7 @@ public class repeatEnv : MonoBehaviour {
 	}
 	void OnTriggerEnter(Collider col){
 		if(col.gameObject.tag=="Player"){
-			Instantiate(ground,vec=new Vector3(ground.transform.position.x,ground.transform.position.y,ground.transform.position.z-1400),ground.transform.rotation);
+			Instantiate(ground,new Vector3(ground.transform.position.x,ground.transform.position.y,ground.transform.position.z-1400),ground.transform.rotation);
 		}
 	}
 }
