@@ -43,7 +43,7 @@ namespace UnityEngine
 		public GameObject(string name = "GameObject")
 		{
 			this.name = name;
-			transform = (Transform)AddComponent(typeof(Transform));
+			transform = AddComponent<Transform>();
 			Engine.scene.Add(this);
 		}
 
