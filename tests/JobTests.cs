@@ -1,5 +1,6 @@
-// A test for each job of ../shared/jobs.md, then the branches they rest on, played through the example's host:
-// Play gives what each command printed (its lines joined by ", "), the commands' outputs joined by " | ".
+// A test for each thing the game's scripts do for a player, then the branches they rest on, played through
+// the example's host: Play gives what each command printed (its lines joined by ", "), the commands' outputs
+// joined by " | ".
 using System;
 using System.IO;
 using System.Linq;
@@ -46,7 +47,7 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void Job01_ConsentOnFirstLaunchThenAdsOnTheNext()
+	public void ConsentOnFirstLaunchThenAdsOnTheNext()
 	{
 		Assert.Equal("startPanel on", Launch(false));
 		Assert.Equal("Heyzap GDPR consent given, startPanel off", Play("send menu Yes"));
@@ -67,14 +68,14 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void Job02_SettingsAndPrivacyPolicy()
+	public void SettingsAndPrivacyPolicy()
 	{
 		Add<MainMenuManager>("menu");
 		Assert.Equal("SettingPanel on | URL opened: https://privacy-policy.example/policy", Play("send menu Settings", "send menu PrivacyPolicy"));
 	}
 
 	[Fact]
-	public void Job03_PlayResetsTheRunAndLoadsTheGame()
+	public void PlayResetsTheRunAndLoadsTheGame()
 	{
 		scoreScript.score = 5;
 		Time.timeScale = 0;
@@ -87,14 +88,14 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void Job04_MenuAfterARunShowsAnInterstitial()
+	public void MenuAfterARunShowsAnInterstitial()
 	{
 		Add<playgame>("play");
 		Assert.Equal("Heyzap interstitial shown, Level loaded: mainMenu", Play("send play OnMouseDown2"));
 	}
 
 	[Fact]
-	public void Job05_ScoreGrowsWithScaledTimeAndIsShownAndSaved()
+	public void ScoreGrowsWithScaledTimeAndIsShownAndSaved()
 	{
 		scoreScript.score = 0;
 		PlayerScore.playerScore = 2;
@@ -107,7 +108,7 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void Job06_PickUpsAndPenaltiesForThePlayer()
+	public void PickUpsAndPenaltiesForThePlayer()
 	{
 		scoreScript.score = 0;
 		Player();
@@ -136,7 +137,7 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void Job07_MoversMoveEachSecond()
+	public void MoversMoveEachSecond()
 	{
 		Screen.sleepTimeout = 0;
 		var movers = new[] { "move", "moveCycle", "movingRobo", "coinmovement", "spawnMover" };
@@ -148,7 +149,7 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void Job08_SteeringByAxisAndWheelie()
+	public void SteeringByAxisAndWheelie()
 	{
 		Add<leftRight>("rider");
 		Add<swipeOn>("swipeButton");
@@ -168,7 +169,7 @@ public class JobTests : IDisposable
 	void Swipe(float dx, float dy) => Play("touch Began 100 100", $"touch Moved {100 + dx} {100 + dy}", "touch Ended 0 0");
 
 	[Fact]
-	public void Job08_SwipeNeedsOver40PixelsOncePerTouchInFourDirectionsAndJumpJumps()
+	public void SwipeNeedsOver40PixelsOncePerTouchInFourDirectionsAndJumpJumps()
 	{
 		var body = Add<Rigidbody>("rider");
 		var jumps = Add<swipeCode>("rider").anim2.parameters;
@@ -188,7 +189,7 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void Job09_EndlessRoadCopiesGroundAndTraffic()
+	public void EndlessRoadCopiesGroundAndTraffic()
 	{
 		Player();
 		Add<repeatEnv>("roadEnd");
@@ -200,7 +201,7 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void Job10_CrashLosesTheRunAndDestroyersRemoveWhatHitsThem()
+	public void CrashLosesTheRunAndDestroyersRemoveWhatHitsThem()
 	{
 		Player();
 		var crash = Add<playerCollision>("car");
@@ -220,7 +221,7 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void Job11_PauseHoldsTheScoreAndMoversThenResumeAndNextLevel()
+	public void PauseHoldsTheScoreAndMoversThenResumeAndNextLevel()
 	{
 		scoreScript.score = 0;
 		Add<scoreScript>("score");
@@ -236,7 +237,7 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void Job12_RestartShowsARewardedAdAndReloadsTheLevel()
+	public void RestartShowsARewardedAdAndReloadsTheLevel()
 	{
 		Application.LoadLevel("BPK_bicycle_mobile");
 		HZIncentivizedAd.Fetch();
@@ -250,7 +251,7 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void Job13_BackToTheMenuShowsTheRewardedAdOnlyWhenFetched()
+	public void BackToTheMenuShowsTheRewardedAdOnlyWhenFetched()
 	{
 		Add<backtomain>("back");
 		Assert.Equal("Heyzap rewarded ad fetched | exitGUI on | Heyzap interstitial shown, exitGUI off | "
@@ -259,7 +260,7 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void Job14_QuitDialogueAndQuit()
+	public void QuitDialogueAndQuit()
 	{
 		Add<quitdialogueopen>("quitWatch");
 		Add<close_dialogue>("closeButton");
@@ -271,7 +272,7 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void Job15_SoundOnAndOff()
+	public void SoundOnAndOff()
 	{
 		Add<sound>("soundButton");
 		Find("musicon").SetActive(true);
@@ -282,7 +283,7 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void Job16_StoreLinks()
+	public void StoreLinks()
 	{
 		Add<feedback>("feedbackButton");
 		Add<moreapps>("moreButton");
@@ -291,7 +292,7 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void Job17_CameraSwitchWrapsAfterTheLast()
+	public void CameraSwitchWrapsAfterTheLast()
 	{
 		var text = Add<CameraSwitch>("cameras").text;
 		Find("objects1").SetActive(true);
@@ -303,7 +304,7 @@ public class JobTests : IDisposable
 	}
 
 	[Fact]
-	public void Job18_BannerOff()
+	public void BannerOff()
 	{
 		Add<bannerhide>("banner");
 		Assert.Equal("Heyzap banner hidden", Play("wait 0.1"));
